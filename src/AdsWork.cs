@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class AdsWork:MonoBehaviour
+{
+	public void Start ()
+	{
+	}
+	
+	public void Main ()
+	{
+		
+	}
+	
+
+	
+}
