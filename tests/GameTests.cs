@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class GameTests
+{
+	StringWriter output = new StringWriter ();
+
+	public GameTests ()
+	{
+		Console.SetOut (output);
+		Player.Scenes ();
+		Engine.objects.Clear ();
+		Application.LoadLevel (0);
+		Engine.Frame ();
+	}
+
+	string Play (params string[] lines)
+	{
+		output.GetStringBuilder ().Clear ();
+		foreach (var line in lines)
+			Player.Do (line);
+		return output.ToString ();
+	}
+
+	[Fact]
+	public void SplashTurnsKeepsAwakeThenOpensMenu ()
+	{
+		Assert.Contains ("Logo 180", Play ("wait 1", "show"));
+		Assert.Equal (-1, Screen.sleepTimeout);
+		Assert.Contains ("scene Menu", Play ("wait 1.1"));
+	}
+
+	[Fact]
+	public void PlayResetsScoreAndOpensGame ()
+	{
+		Global.Score = 5;
+		Play ("wait 2.5", "tap Play");
+		Assert.Equal (0, Global.Score);
+		Assert.Equal ("Game", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void HomeOpensMenuFromLosePanel ()
+	{
+		Play ("wait 2.5", "tap Play", "wait 0.1");
+		GameAI.game = false;
+		Assert.Contains ("scene Menu", Play ("wait 0.1", "tap Home"));
+	}
+
+	[Fact]
+	public void BackKeyQuitsSplashAndMenuAndLeavesGame ()
+	{
+		Assert.Contains ("quit", Play ("escape"));
+		Assert.Contains ("scene Menu", Play ("wait 2.5", "tap Play", "escape"));
+		Assert.Contains ("quit", Play ("escape"));
+	}
+
+	[Fact]
+	public void SoundToggleSwitchesVolumeSpriteAndPref ()
+	{
+		Assert.Contains ("Volume 0 sprite off", Play ("wait 2.5", "tap Volume", "show"));
+		Assert.Equal (0, AudioListener.volume);
+		Assert.Equal (0, PlayerPrefs.GetInt ("volume"));
+		Assert.Contains ("Volume 0 sprite on", Play ("tap Volume", "show"));
+		Assert.Equal (1, PlayerPrefs.GetInt ("volume"));
+	}
+
+	[Fact]
+	public void MusicPlaysOnceAcrossScenes ()
+	{
+		Music.A = false;
+		Assert.Contains ("Music 0 music on", Play ("wait 2.5", "tap Play", "wait 0.1", "show"));
+		var menu = Play ("escape", "wait 0.1", "show");
+		Assert.Contains ("Music 0 music on", menu);
+		Assert.Contains ("Music 0 music off", menu);
+	}
+
+	[Fact]
+	public void LinksAndLeaderboardOpen ()
+	{
+		var seen = Play ("wait 2.5", "tap Stars", "tap VK", "tap Leaderboard", "show");
+		Assert.Contains ("open https://play.google.com/store/apps/details?id=com.DalvoRo.StopTheRing", seen);
+		Assert.Contains ("open http://vk.com/example_page", seen);
+		Assert.Contains ("LeaderboardPanel 0", seen);
+	}
+
+	[Fact]
+	public void AdSessionStartsOnceWithAppIds ()
+	{
+		StartRevMob.revmob = null;
+		var seen = Play ("wait 2.5", "tap Play", "escape", "wait 0.1");
+		Assert.Single (seen.Split ('\n'), l => l.Contains ("Starting Session"));
+		Assert.Contains ("RevMob session YOUR_ANDROID_APP_ID on Android", seen);
+	}
+}
