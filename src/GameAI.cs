@@ -28,6 +28,23 @@ public class GameAI:MonoBehaviour
 		Sads = true;
 	}
 	
+	public void Update ()
+	{
+		if (game == true)
+			transform.Rotate (0, 0, -3);
+		if (Input.GetMouseButtonDown (0))
+			if (T != null) {
+				Destroy (T);
+				Instantiate (Point);
+				Global.Score++;
+				if (Global.Score > Global.HiScore) {
+					Global.HiScore = Global.Score;
+					savestuff ();
+				}
+			} else
+				game = false;
+	}
+	
 	public void OnTriggerEnter2D (Collider2D other)
 	{
 		if (other.gameObject.tag == "Point")

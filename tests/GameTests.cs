@@ -25,6 +25,12 @@ public class GameTests
 		return output.ToString ();
 	}
 
+	void Until (bool touching)
+	{
+		for (var i = 0; i < 120 && (GameAI.T != null) != touching; i++)
+			Engine.Frame ();
+	}
+
 	[Fact]
 	public void SplashTurnsKeepsAwakeThenOpensMenu ()
 	{
@@ -40,6 +46,26 @@ public class GameTests
 		Play ("wait 2.5", "tap Play");
 		Assert.Equal (0, Global.Score);
 		Assert.Equal ("Game", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void RoundScoresEndsRetriesAndKeepsHiScore ()
+	{
+		PlayerPrefs.SetFloat ("Score", 0);
+		Assert.DoesNotContain ("Retry", Play ("wait 2.5", "tap Play", "wait 0.1", "show"));
+		Until (true);
+		var point = GameAI.T;
+		Assert.Contains ("Score 0 text 1", Play ("tap", "show"));
+		Assert.NotSame (point, Assert.Single (Engine.objects, o => o.tag == "Point"));
+		Assert.Equal (1, Global.HiScore);
+		Assert.Equal (1, PlayerPrefs.GetFloat ("Score"));
+		Until (false);
+		Assert.Contains ("ScoreFinal 0 text 1", Play ("tap", "wait 0.1", "show"));
+		var retry = Play ("tap Retry", "wait 0.1", "show");
+		Assert.Contains ("Ring 342", retry);
+		Assert.Contains ("Score 0 text 0", retry);
+		Until (false);
+		Assert.Contains ("HiScore 0 text 1", Play ("tap", "wait 0.1", "tap Home", "wait 0.1", "show"));
 	}
 
 	[Fact]
