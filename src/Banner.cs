@@ -35,7 +35,7 @@ public class Banner:MonoBehaviour
 	
 	public void loadstuff ()
 	{
-		GameAI.ads = (int)PlayerPrefs.GetFloat ("ads");
+		GameAI.ads = (int)PlayerPrefs.GetFloat ("ads", 1);
 	}
 	
 	public void Awake ()

@@ -64,7 +64,7 @@ public class GameAI:MonoBehaviour
 	public void loadstuff ()
 	{
 		Global.HiScore = (int)PlayerPrefs.GetFloat ("Score");
-		ads = (int)PlayerPrefs.GetFloat ("ads");
+		ads = (int)PlayerPrefs.GetFloat ("ads", 1);
 
 	}
 	

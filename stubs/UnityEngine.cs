@@ -106,7 +106,7 @@ namespace UnityEngine
 	{
 		static Dictionary<string, float> prefs = new ();
 
-		public static float GetFloat (string key) => prefs.TryGetValue (key, out var value) ? value : 0;
+		public static float GetFloat (string key, float defaultValue = 0) => prefs.TryGetValue (key, out var value) ? value : defaultValue;
 		public static void SetFloat (string key, float value) => prefs [key] = value;
 		public static int GetInt (string key) => (int)GetFloat (key);
 		public static void SetInt (string key, int value) => prefs [key] = value;

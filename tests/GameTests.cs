@@ -12,8 +12,13 @@ public class GameTests
 	{
 		Console.SetOut (output);
 		Player.Scenes ();
+		Open ("Teaser");
+	}
+
+	void Open (string scene)
+	{
 		Engine.objects.Clear ();
-		Application.LoadLevel (0);
+		Application.LoadLevel (scene);
 		Engine.Frame ();
 	}
 
@@ -120,5 +125,20 @@ public class GameTests
 		var seen = Play ("wait 2.5", "tap Play", "escape", "wait 0.1");
 		Assert.Single (seen.Split ('\n'), l => l.Contains ("Starting Session"));
 		Assert.Contains ("RevMob session YOUR_ANDROID_APP_ID on Android", seen);
+	}
+
+	[Fact]
+	public void BannerShowsOnAndroidEvery30SecondsUnlessAdsOff ()
+	{
+		Assert.Single (Play ("wait 2.5").Split ('\n'), l => l == "RevMob banner Bottom at 0,1195 size 720x85");
+		Assert.DoesNotContain ("banner", Play ("wait 29"));
+		Assert.Contains ("banner", Play ("wait 1.1"));
+		Application.platform = RuntimePlatform.IPhonePlayer;
+		Open ("Menu");
+		Assert.DoesNotContain ("banner", Play ("wait 1"));
+		Application.platform = RuntimePlatform.Android;
+		PlayerPrefs.SetFloat ("ads", 0);
+		Open ("Menu");
+		Assert.DoesNotContain ("banner", Play ("wait 1"));
 	}
 }
