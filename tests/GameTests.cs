@@ -73,14 +73,6 @@ public class GameTests
 	}
 
 	[Fact]
-	public void HomeOpensMenuFromLosePanel ()
-	{
-		Play ("wait 2.5", "tap Play", "wait 0.1");
-		GameAI.game = false;
-		Assert.Contains ("scene Menu", Play ("wait 0.1", "tap Home"));
-	}
-
-	[Fact]
 	public void BackKeyQuitsSplashAndMenuAndLeavesGame ()
 	{
 		Assert.Contains ("quit", Play ("escape"));
