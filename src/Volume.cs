@@ -9,11 +9,11 @@ public class Volume:MonoBehaviour
 
 	public void Start ()
 	{
-		if (first == 1) {
+		if (PlayerPrefs.GetInt ("first", 1) == 1) {
 			AudioListener.volume = 1;
 			savestuff ();
 			first = 0;
-		} else if (first == 1) 
+		} else 
 			loadstuff ();
 	}
 	

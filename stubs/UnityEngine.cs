@@ -108,7 +108,7 @@ namespace UnityEngine
 
 		public static float GetFloat (string key, float defaultValue = 0) => prefs.TryGetValue (key, out var value) ? value : defaultValue;
 		public static void SetFloat (string key, float value) => prefs [key] = value;
-		public static int GetInt (string key) => (int)GetFloat (key);
+		public static int GetInt (string key, int defaultValue = 0) => (int)GetFloat (key, defaultValue);
 		public static void SetInt (string key, int value) => prefs [key] = value;
 	}
 

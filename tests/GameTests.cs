@@ -86,6 +86,10 @@ public class GameTests
 		Assert.Contains ("Volume 0 sprite off", Play ("wait 2.5", "tap Volume", "show"));
 		Assert.Equal (0, AudioListener.volume);
 		Assert.Equal (0, PlayerPrefs.GetInt ("volume"));
+		AudioListener.volume = 1;
+		Open ("Menu");
+		Play ("wait 0.1");
+		Assert.Equal (0, AudioListener.volume);
 		Assert.Contains ("Volume 0 sprite on", Play ("tap Volume", "show"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("volume"));
 	}
