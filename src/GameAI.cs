@@ -4,7 +4,7 @@ using System;
 public class GameAI:MonoBehaviour
 {
 	public bool Click;
-	[NonSerialized] public static GameObject T;
+	[NonSerialized] public static GameObject touched;
 	public GameObject Point;
 	[NonSerialized] public static int Score;
 	public GameObject Lose2;
@@ -22,7 +22,7 @@ public class GameAI:MonoBehaviour
 		ads = 1;
 		loadstuff ();
 		change = false;
-		T = null;
+		touched = null;
 		game = true;
 		a = true;
 		Sads = true;
@@ -33,8 +33,8 @@ public class GameAI:MonoBehaviour
 		if (game == true)
 			transform.Rotate (0, 0, -3);
 		if (Input.GetMouseButtonDown (0))
-			if (T != null) {
-				Destroy (T);
+			if (touched != null) {
+				Destroy (touched);
 				Instantiate (Point);
 				Global.Score++;
 				if (Global.Score > Global.HiScore) {
@@ -48,12 +48,12 @@ public class GameAI:MonoBehaviour
 	public void OnTriggerEnter2D (Collider2D other)
 	{
 		if (other.gameObject.tag == "Point")
-			T = other.gameObject;
+			touched = other.gameObject;
 	}
 	
 	public void OnTriggerExit2D (Collider2D other)
 	{
-		T = null;
+		touched = null;
 	}
 	
 	public void savestuff ()

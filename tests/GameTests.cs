@@ -31,7 +31,7 @@ public class GameTests
 
 	void Until (bool touching)
 	{
-		for (var i = 0; i < 120 && (GameAI.T != null) != touching; i++)
+		for (var i = 0; i < 120 && (GameAI.touched != null) != touching; i++)
 			Engine.Frame ();
 	}
 
@@ -58,7 +58,7 @@ public class GameTests
 		PlayerPrefs.SetFloat ("Score", 0);
 		Assert.DoesNotContain ("Retry", Play ("wait 2.5", "tap Play", "wait 0.1", "show"));
 		Until (true);
-		var point = GameAI.T;
+		var point = GameAI.touched;
 		Assert.Contains ("Score 0 text 1", Play ("tap", "show"));
 		Assert.NotSame (point, Assert.Single (Engine.objects, o => o.tag == "Point"));
 		Assert.Equal (1, Global.HiScore);
