@@ -5,9 +5,9 @@ public class Music:MonoBehaviour
 {
 	public void Start ()
 	{
-		if (!A) {
+		if (!started) {
 			audio.Play ();
-			A = true;
+			started = true;
 		} else
 			audio.Stop ();
 	}
@@ -18,7 +18,7 @@ public class Music:MonoBehaviour
 		DontDestroyOnLoad (transform.gameObject);
 	}
 	
-	[NonSerialized] public static bool A = false;
+	[NonSerialized] public static bool started = false;
 	
 	public void Main ()
 	{

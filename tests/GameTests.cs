@@ -97,7 +97,7 @@ public class GameTests
 	[Fact]
 	public void MusicPlaysOnceAcrossScenes ()
 	{
-		Music.A = false;
+		Music.started = false;
 		Assert.Contains ("Music 0 music on", Play ("wait 2.5", "tap Play", "wait 0.1", "show"));
 		var menu = Play ("escape", "wait 0.1", "show");
 		Assert.Contains ("Music 0 music on", menu);
