@@ -12,12 +12,12 @@ public class Lose:MonoBehaviour
 	public void Update ()
 	{
 		if (GameAI.game == true) 
-			foreach (Transform a in transform) {
-				a.gameObject.SetActive (false);
+			foreach (Transform child in transform) {
+				child.gameObject.SetActive (false);
 			}
 		if (GameAI.game == false) 
-			foreach (Transform a in transform) {
-				a.gameObject.SetActive (true);
+			foreach (Transform child in transform) {
+				child.gameObject.SetActive (true);
 			}
 	}
 	
