@@ -6,7 +6,7 @@ public class Teaser:MonoBehaviour
 	
 	public void Start ()
 	{
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	public void Update ()

@@ -129,6 +129,11 @@ namespace UnityEngine
 		public static int width = 720, height = 1280, sleepTimeout;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Time
 	{
 		public static float deltaTime = 1 / 60f;
