@@ -28,7 +28,7 @@ public class Banner:MonoBehaviour
 				time = 0;
 			}
 			
-			time += 1 * Time.deltaTime;
+			time += Time.deltaTime;
 		}
 		
 	}
