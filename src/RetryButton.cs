@@ -13,8 +13,4 @@ public class RetryButton : MonoBehaviour
         Global.Score = 0;
         Application.LoadLevel("Game");
     }
-
-    public RetryButton()
-    {
-    }
 }

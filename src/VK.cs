@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class VK : MonoBehaviour
 {
-    public VK() 
-    {
-    }
-
     public virtual void Start()
     {
     }
